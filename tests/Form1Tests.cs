@@ -8,7 +8,7 @@ namespace UniqueColorsSearch2.Tests
     // Form1 needs an X display: run under xvfb-run
     public class Form1Tests
     {
-        static List<string> colors(IEnumerable<ColoredPoint> points)
+        static List<string> pointsText(IEnumerable<ColoredPoint> points)
         {
             return points.Select(p => p.x + ", " + p.y + ", " + p.color).ToList();
         }
@@ -68,17 +68,17 @@ namespace UniqueColorsSearch2.Tests
             iw.initListGeneration();
             ColoredPoint cp;
             while (iw.getNextPoint(out cp)) { }
-            List<string> points = colors(iw.getPoints());
+            List<string> points = pointsText(iw.getPoints());
             Assert.Equal(new[] { Images.A, Images.B, Images.A, Images.B, Images.B }, iw.getPoints().Select(p => p.color));
 
             iw.initListGeneration();
             while (iw.getNextPoint(out cp)) { }
-            Assert.Equal(points, colors(iw.getPoints()));
+            Assert.Equal(points, pointsText(iw.getPoints()));
 
             iw.mixPoints();
             iw.initListGeneration();
             while (iw.getNextPoint(out cp)) { }
-            Assert.Equal(points.OrderBy(s => s), colors(iw.getPoints()).OrderBy(s => s));
+            Assert.Equal(points.OrderBy(s => s), pointsText(iw.getPoints()).OrderBy(s => s));
         }
 
         [Fact]
