@@ -107,36 +107,38 @@ namespace UniqueColorsSearch2
                     if (!commonScreenPalette.ContainsKey(kvp.Key))
                         picture.excPalette.Add(kvp.Key, kvp.Value);
 
-            Bitmap bm = new Bitmap(picture.FullName);
-            ImageWorks iw = new ImageWorks(bm);
-            iw.desctructAndGroup();
-            iw.createOrderForColors();
-            if (mixPointsCheckBox.Checked)
-                iw.mixPoints();
-            if (!(againstScreensCheckBox.Checked ? iw.findBasePointColor(picture, this) : iw.findBasePointColor()))
-                return;
-            if (!iw.findBasePoint())
+            // the early returns leave the picture file free as well
+            using (Bitmap bm = new Bitmap(picture.FullName))
             {
-                MessageBox.Show("Error! The base color is not in the picture!");
-                return;
-            }
-            iw.initListGeneration();
-            ColoredPoint cp;
-            while (iw.Count() < pointsNumericUpDown.Value && iw.getNextPoint(out cp)) { }
+                ImageWorks iw = new ImageWorks(bm);
+                iw.desctructAndGroup();
+                iw.createOrderForColors();
+                if (mixPointsCheckBox.Checked)
+                    iw.mixPoints();
+                if (!(againstScreensCheckBox.Checked ? iw.findBasePointColor(picture, this) : iw.findBasePointColor()))
+                    return;
+                if (!iw.findBasePoint())
+                {
+                    MessageBox.Show("Error! The base color is not in the picture!");
+                    return;
+                }
+                iw.initListGeneration();
+                ColoredPoint cp;
+                while (iw.Count() < pointsNumericUpDown.Value && iw.getNextPoint(out cp)) { }
 
-            // base point and color first, then every point as an offset from the base point
-            Point bp = iw.getBasePoint();
-            List<string> lines = new List<string>();
-            lines.Add(string.Format("{0}, {1}, 0x{2:X6}", bp.X, bp.Y, ColoredPoint.dec2RGBcolor(iw.getBasePointColor())));
-            Bitmap pointsBm = new Bitmap(bm.Width, bm.Height);
-            foreach (ColoredPoint p in iw.getPoints())
-            {
-                lines.Add(string.Format("{0}, {1}, 0x{2:X6}", p.x - bp.X, p.y - bp.Y, p.getRGBcolor()));
-                pointsBm.SetPixel(p.x, p.y, p.getColor());
+                // base point and color first, then every point as an offset from the base point
+                Point bp = iw.getBasePoint();
+                List<string> lines = new List<string>();
+                lines.Add(string.Format("{0}, {1}, 0x{2:X6}", bp.X, bp.Y, ColoredPoint.dec2RGBcolor(iw.getBasePointColor())));
+                Bitmap pointsBm = new Bitmap(bm.Width, bm.Height);
+                foreach (ColoredPoint p in iw.getPoints())
+                {
+                    lines.Add(string.Format("{0}, {1}, 0x{2:X6}", p.x - bp.X, p.y - bp.Y, p.getRGBcolor()));
+                    pointsBm.SetPixel(p.x, p.y, p.getColor());
+                }
+                resultTextBox.Lines = lines.ToArray();
+                pictureBox.Image = pointsBm;
             }
-            resultTextBox.Lines = lines.ToArray();
-            pictureBox.Image = pointsBm;
-            bm.Dispose();
         }
     }
 }
