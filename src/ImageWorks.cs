@@ -177,8 +177,7 @@ namespace UniqueColorsSearch2
 
             for (int i = 0; i < cList.Count; i++)
             {
-                KeyValuePair<uint, PointList> kvp = cList.ElementAt(i);
-                sPointList = kvp.Value;
+                sPointList = cList.ElementAt(i).Value;
                 dPointList = new PointList(); 
 
                 foreach (Point p in sPointList.p)
